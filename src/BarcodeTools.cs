@@ -166,7 +166,7 @@ namespace plusWeightCalculator {
 
             try
             {
-                string[] arr = data.Split(new char[] { '%', '(' });
+                string[] arr = data.Replace("(", "%(").Split(new char[] { '%' });
                 foreach (var item in arr)
                 {
                     string item2 = item;

@@ -42,6 +42,11 @@ namespace plusWeightCalculator.Tests
             Assert.Equal("CD", info.x92);
 
             Assert.Equal(1.75, tools.parseEAN128("0109501101530003" + "3700000005" + "3103001750").netto);
+
+            info = tools.parseEAN128("(01)09501101530003(10)LOT7(3103)001750");
+            Assert.Equal("9501101530003", info.GTIN);
+            Assert.Equal("LOT7", info.batch);
+            Assert.Equal(1.75, info.netto);
         }
 
         [Fact]
