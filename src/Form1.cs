@@ -46,11 +46,9 @@ namespace plusWeightCalculator {
         private void refreshData() {
             lbSeznam.Items.Clear();
             double sum = 0;
-            double hm;
             foreach (double h in weights.Reverse<double>()) {
-                hm = (double)h;
-                lbSeznam.Items.Add(hm.ToString("N3").PadLeft(9));
-                sum += hm;
+                lbSeznam.Items.Add(h.ToString("N3").PadLeft(9));
+                sum += h;
             }
             lbCount.Text = weights.Count.ToString();
             lbCelkem.Text = sum.ToString("N3");
