@@ -245,7 +245,7 @@ namespace plusWeightCalculator {
             int cDig;
 
             for (int i = 11; i >= 0; i--)            {
-                cDig = (int) (data[i]- 48);
+                cDig = data[i] - 48;
 
                 if ((i % 2) == 0) 
                     cSum += cDig;
@@ -276,7 +276,7 @@ namespace plusWeightCalculator {
 
             for (int i = 6; i >= 0; i--)
             {
-                cDig = (int)(data[i] - 48);
+                cDig = data[i] - 48;
 
                 if ((i % 2) == 1)
                     cSum += cDig;
