@@ -63,7 +63,7 @@ namespace plusWeightCalculator
             this.btnKonec.Size = new System.Drawing.Size(87, 33);
             this.btnKonec.TabIndex = 3;
             this.btnKonec.Text = "Konec";
-            this.btnKonec.Click += new System.EventHandler(this.button1_Click);
+            this.btnKonec.Click += new System.EventHandler(this.btnKonec_Click);
             // 
             // label2
             // 

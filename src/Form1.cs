@@ -58,7 +58,7 @@ namespace plusWeightCalculator {
             tbEAN.Focus();
         }
 
-        private void button1_Click(object sender, EventArgs ev)
+        private void btnKonec_Click(object sender, EventArgs ev)
         {            
             if (MessageBox.Show("Opravdu ukončit aplikaci?", "Ukončení", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
             weights.Clear();
